@@ -1,6 +1,7 @@
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using PdfiumViewer;
+using PdfDocument = PdfiumViewer.PdfDocument;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -121,7 +122,7 @@ namespace PriveBex.PdfCheck
                 var file = opd.FileName;
                 PdfReader reader = new PdfReader(opd.FileName);
                 AcroFields fields = reader.AcroFields;
-                List<String> names = fields.GetSignatureNames();
+                IList<String> names = fields.GetSignatureNames();
                 // A document with no signatures falls through and is reported as passed.
                 if (names.Count > 0)
                 {
@@ -246,7 +247,7 @@ namespace PriveBex.PdfCheck
             if (opd.ShowDialog() == DialogResult.OK)
             {
                 string file = opd.FileName;
-                MessageBox.Show(CheckPdf(file).ToString());
+                MessageBox.Show(new PdfToPicture().CheckPdf(file).ToString());
             }
         }
 

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using PdfiumViewer;
+using PriveBex.Model;
 
 namespace PriveBex.PdfCheck
 {
@@ -232,8 +233,10 @@ namespace PriveBex.PdfCheck
         /// 检查pdf是否包含空白页
         /// </summary>
         /// <param name="pdfFile"></param>
-        public void CheckPdf(string pdfFile)
+        /// <returns>The final result, which is also written as the last JSON line.</returns>
+        public JsonData CheckPdf(string pdfFile)
         {
+            JsonData result;
             string dir;
             Dictionary<int, List<int>> dic;
             IList<SizeF> pagesizes;
@@ -294,11 +297,11 @@ namespace PriveBex.PdfCheck
                         {
                             if (CkString.Count == 0)
                             {
-                                Console.WriteLine(new JsonData() { code = 4 });
+                                result = new JsonData() { code = 4 };
                             }
                             else
                             {
-                                Console.WriteLine(new JsonData() { code = -1, msg = string.Join(",", CkString) });
+                                result = new JsonData() { code = -1, msg = string.Join(",", CkString) };
                             }
                         }
                         else
@@ -312,7 +315,7 @@ namespace PriveBex.PdfCheck
                                 strre = string.Join(",", CkString);
                                 strre = "," + strre;
                             }
-                            Console.WriteLine(new JsonData() { code = -1, msg = "请检查" + string.Join(",", lst) + "页" + strre });
+                            result = new JsonData() { code = -1, msg = "请检查" + string.Join(",", lst) + "页" + strre };
                         }
 
                     }
@@ -328,8 +331,10 @@ namespace PriveBex.PdfCheck
                     msg = "文件不是pdf格式或已损坏";
 
                 }
-                Console.WriteLine(new JsonData() { code = -1, msg = msg });
+                result = new JsonData() { code = -1, msg = msg };
             }
+            Console.WriteLine(result);
+            return result;
         }
 
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using PriveBex.Model;
 
 namespace PriveBex.PdfCheck
 {
@@ -16,6 +17,7 @@ namespace PriveBex.PdfCheck
             // 读取命令行参数
             if (args == null || args.Length == 0)
             {
+                Application.Run(new Form1());
                 return;
             }
             if (!args.Contains("-t"))
