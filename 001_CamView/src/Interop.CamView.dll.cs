@@ -271,6 +271,38 @@ namespace CamView
         double GetPageSize([In] int pageNo, [In] int type);
     }
 
+    /// <summary>
+    /// The control's events as .NET events; the runtime routes them to the provider, which
+    /// advises one sink helper per handler.
+    /// </summary>
+    [ComEventInterface(typeof(ICamViewOCXEvents), typeof(ICamViewOCXEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface ICamViewOCXEvents_Event
+    {
+        event ICamViewOCXEvents_OnActivateEventHandler OnActivate;
+        event ICamViewOCXEvents_OnClickEventHandler OnClick;
+        event ICamViewOCXEvents_OnCreateEventHandler OnCreate;
+        event ICamViewOCXEvents_OnDblClickEventHandler OnDblClick;
+        event ICamViewOCXEvents_OnDestroyEventHandler OnDestroy;
+        event ICamViewOCXEvents_OnDeactivateEventHandler OnDeactivate;
+        event ICamViewOCXEvents_OnKeyPressEventHandler OnKeyPress;
+        event ICamViewOCXEvents_OnMouseEnterEventHandler OnMouseEnter;
+        event ICamViewOCXEvents_OnMouseLeaveEventHandler OnMouseLeave;
+        event ICamViewOCXEvents_OnPaintEventHandler OnPaint;
+        event ICamViewOCXEvents_OnAutoSignEventHandler OnAutoSign;
+    }
+
+    /// <summary>
+    /// The coclass interface: the control's methods and events, created as CamViewOCXClass.
+    /// </summary>
+    [ComImport]
+    [Guid("66F0E835-B911-42EB-818F-5FF6BCF116DA")]
+    [CoClass(typeof(CamViewOCXClass))]
+    public interface CamViewOCX : ICamViewOCX, ICamViewOCXEvents_Event
+    {
+    }
+
     [Guid("3AF37DC1-9B07-402B-95F6-146C89092CFF")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ClassInterface(ClassInterfaceType.None)]
@@ -382,6 +414,17 @@ namespace CamView
         [DispId(300)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern double GetPageSize([In] int pageNo, [In] int type);
+        public virtual extern event ICamViewOCXEvents_OnActivateEventHandler OnActivate;
+        public virtual extern event ICamViewOCXEvents_OnClickEventHandler OnClick;
+        public virtual extern event ICamViewOCXEvents_OnCreateEventHandler OnCreate;
+        public virtual extern event ICamViewOCXEvents_OnDblClickEventHandler OnDblClick;
+        public virtual extern event ICamViewOCXEvents_OnDestroyEventHandler OnDestroy;
+        public virtual extern event ICamViewOCXEvents_OnDeactivateEventHandler OnDeactivate;
+        public virtual extern event ICamViewOCXEvents_OnKeyPressEventHandler OnKeyPress;
+        public virtual extern event ICamViewOCXEvents_OnMouseEnterEventHandler OnMouseEnter;
+        public virtual extern event ICamViewOCXEvents_OnMouseLeaveEventHandler OnMouseLeave;
+        public virtual extern event ICamViewOCXEvents_OnPaintEventHandler OnPaint;
+        public virtual extern event ICamViewOCXEvents_OnAutoSignEventHandler OnAutoSign;
     }
 
     /// <summary>

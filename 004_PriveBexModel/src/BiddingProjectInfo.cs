@@ -75,7 +75,7 @@ namespace PriveBex.Model
         /// <summary>
         /// 投标人须知
         /// </summary>
-        public Dictionary<int, string> UploadPdf { set; get; }
+        public Dictionary<int, string> UploadPdf { set; get; } = new Dictionary<int, string>();
 
         /// <summary>
         /// 汇总 投标人须知

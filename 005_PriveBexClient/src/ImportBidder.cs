@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using PriveBex.Client.Handler;
 using PriveBex.Model;
 using PriveBex.Service;
-using PrileNix.Model;
 
 namespace PriveBex.Client
 {
@@ -58,7 +57,7 @@ namespace PriveBex.Client
 
         public void LoadData()
         {
-            string pdfUrl = Singleton<BiddingProjectInfo>.Instance.UploadPdf;
+            Singleton<BiddingProjectInfo>.Instance.UploadPdf.TryGetValue(Singleton<BiddingProjectInfo>.Instance.CurrentPack, out string pdfUrl);
             String ext = Path.GetExtension(pdfUrl);
             // A missing file leaves the page as it is, with the import picture still showing.
             if (!File.Exists(pdfUrl))
@@ -138,8 +137,8 @@ namespace PriveBex.Client
                 string ext = Path.GetExtension(sourceFile);
                 string theFileName = Path.GetFileName(theFile);
                 Singleton<BiddingProjectInfo>.Instance.SourceHash[theFileName] = FileService.GetSouceFileInfo(dialog.FileName, hashs[0]);
-                Singleton<BiddingProjectInfo>.Instance.UploadPdf = theFile;
-                Singleton<BiddingProjectInfo>.Instance.SourceUploadPdf = sourceFile;
+                Singleton<BiddingProjectInfo>.Instance.UploadPdf[cunrrentPack] = theFile;
+                Singleton<BiddingProjectInfo>.Instance.SourceUploadPdf[cunrrentPack] = sourceFile;
                 // The project is saved before LoadData so the displayed file is the one recorded
                 // on disk.
                 exportHandler.SaveTbpt();
@@ -177,7 +176,7 @@ namespace PriveBex.Client
         {
 
             var cunrrentPack = Singleton<BiddingProjectInfo>.Instance.CurrentPack;
-            var theFile = Singleton<BiddingProjectInfo>.Instance.UploadPdf;
+            var theFile = Singleton<BiddingProjectInfo>.Instance.UploadPdf[cunrrentPack];
             string regexStr = @"\+|%|#|&|=|\?|/";
             // Stripping '/' also joins the "/upload/bidding" segments from Upload into
             // "uploadbidding", which the next step rebuilds with backslashes so explorer can

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace PriveBex.Client
+{
+    /// <summary>
+    /// Base of the client's pages.
+    /// </summary>
+    public class BasePage : Form
+    {
+    }
+}
