@@ -35,14 +35,14 @@ namespace PriveBex.PdfCheck
         public bool HttpDownload(string url, string path)
         {
             // The temporary download directory is fixed and is created on first use.
-            string tempDir = "f:\\temp";
+            string tempDir = "f:/temp";
             if (!System.IO.Directory.Exists(tempDir))
             {
                 System.IO.Directory.CreateDirectory(tempDir);
             }
             // A fresh GUID name keeps concurrent or repeated downloads from writing into the same
             // temporary file.
-            string tempFile = tempDir + "\\" + System.Guid.NewGuid().ToString() + ".temp";
+            string tempFile = tempDir + "/" + System.Guid.NewGuid().ToString() + ".temp";
             if (System.IO.File.Exists(tempFile))
             {
                 System.IO.File.Delete(tempFile);
@@ -75,7 +75,7 @@ namespace PriveBex.PdfCheck
                 }
                 else
                 {
-                    path = "f:\\temp\\" + System.IO.Path.GetFileNameWithoutExtension(path) + System.Guid.NewGuid().ToString() + ".pdf";
+                    path = "f:/temp/" + System.IO.Path.GetFileNameWithoutExtension(path) + System.Guid.NewGuid().ToString() + ".pdf";
                     System.IO.File.Move(tempFile, path);
                 }
                 return true;
@@ -100,7 +100,7 @@ namespace PriveBex.PdfCheck
                     continue;
                 }
                 var url = "http://" + item;
-                string localFile = "f:\\temp\\"+Path.GetFileName(item);
+                string localFile = "f:/temp/"+Path.GetFileName(item);
                 if (!HttpDownload(url, localFile))
                 {
                     fails.Add(item);
@@ -228,6 +228,8 @@ namespace PriveBex.PdfCheck
                 {
                     using (var bmp = new Bitmap(ms))
                     {
+                        // Mono's GDI+ reports bytes it cannot decode only when the image is first read.
+                        var width = bmp.Width;
                     }
                 }
                 return true;
