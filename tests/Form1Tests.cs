@@ -5,8 +5,11 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using iTextSharp.text.pdf;
 using PriveBex.PdfCheck;
 using Xunit;
@@ -24,6 +27,70 @@ namespace PriveBex.Tests
             var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);
             return Path.Combine(dir, name);
+        }
+
+        /// <summary>
+        /// Clicks a button of the window, picks file in its file dialog as a user types it, and
+        /// returns the text of the message box that follows (Mono's dialogs, found by their fields).
+        /// </summary>
+        private static string ClickWithFile(string button, string file)
+        {
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            string message = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var text = open.GetType().GetField("msgbox_text", flags);
+                    var dialog = open.GetType().GetField("owner", flags)?.GetValue(open) as FileDialog;
+                    if (text != null)
+                    {
+                        message = (string)text.GetValue(open);
+                        open.Close();
+                    }
+                    else if (dialog != null && open.Visible)
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            using (var form = new Form1())
+            {
+                typeof(Form1).GetMethod(button + "_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            timer.Dispose();
+            return message;
+        }
+
+        [Fact]
+        public void VerifyPassesOnlyUntouchedPdfsSignedByATrustedCertificate()
+        {
+            var unsigned = TestPdf.Write("verify.pdf", 1);
+            var signed = Path.Combine(Path.GetTempPath(), "verify-signed.pdf");
+            var certificate = new X509Certificate2(TestPdf.Sign(unsigned, "verify-signed.pdf").GetEncoded());
+            var changed = Path.Combine(Path.GetTempPath(), "verify-changed.pdf");
+            var bytes = File.ReadAllBytes(signed);
+            bytes[7]++;
+            File.WriteAllBytes(changed, bytes);
+
+            Assert.Equal("验签不通过", ClickWithFile("button2", unsigned));
+            Assert.Equal("验签不通过", ClickWithFile("button2", signed));
+            var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadWrite);
+            store.Add(certificate);
+            try
+            {
+                Assert.Equal("验签通过", ClickWithFile("button2", signed));
+                Assert.Equal("验签不通过", ClickWithFile("button2", changed));
+            }
+            finally
+            {
+                store.Remove(certificate);
+                store.Close();
+            }
         }
 
         [Fact]
@@ -91,9 +158,6 @@ namespace PriveBex.Tests
             var pdf = TestPdf.Write("extract.pdf", 5);
             var output = NewTempPath("pages.pdf");
             new Form1().ExtractPages2(pdf, output, 2, 4);
-            // With iTextSharp.LGPLv2.Core the output stream is released only when it is finalized.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             var reader = new PdfReader(output);
             Assert.Equal(3, reader.NumberOfPages);
             Assert.Contains("page 2", Encoding.ASCII.GetString(reader.GetPageContent(1)));

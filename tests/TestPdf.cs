@@ -1,6 +1,13 @@
 using System.IO;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -34,6 +41,35 @@ namespace PriveBex.Tests
             }
             document.Close();
             return path;
+        }
+
+        /// <summary>
+        /// Signs the PDF into name with a new self-signed certificate, and returns the certificate.
+        /// </summary>
+        public static X509Certificate Sign(string source, string name)
+        {
+            var keys = new RsaKeyPairGenerator();
+            keys.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
+            var pair = keys.GenerateKeyPair();
+            var subject = new X509Name("CN=Bidder");
+            var generator = new X509V3CertificateGenerator();
+            generator.SetSerialNumber(BigInteger.One);
+            generator.SetIssuerDN(subject);
+            generator.SetSubjectDN(subject);
+            generator.SetNotBefore(System.DateTime.UtcNow.AddDays(-1));
+            generator.SetNotAfter(System.DateTime.UtcNow.AddDays(1));
+            generator.SetPublicKey(pair.Public);
+            var certificate = generator.Generate(new Asn1SignatureFactory("SHA256WithRSA", pair.Private));
+            var reader = new PdfReader(source);
+            using (var output = new FileStream(Path.Combine(Path.GetTempPath(), name), FileMode.Create))
+            {
+                var stamper = PdfStamper.CreateSignature(reader, output, '\0');
+                stamper.SignatureAppearance.SetCrypto(pair.Private, new[] { certificate }, null, PdfSignatureAppearance.WincerSigned);
+                stamper.SignatureAppearance.SetVisibleSignature(new Rectangle(100, 100, 200, 150), 1, null);
+                stamper.Close();
+            }
+            reader.Close();
+            return certificate;
         }
     }
 }

@@ -2,6 +2,7 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using PdfiumViewer;
 using PdfDocument = PdfiumViewer.PdfDocument;
+using Org.BouncyCastle.Security;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -10,6 +11,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Windows.Forms;
 
@@ -47,13 +49,15 @@ namespace PriveBex.PdfCheck
             {
                 System.IO.File.Delete(tempFile);
             }
+            System.IO.FileStream writer = null;
+            System.Net.HttpWebResponse response = null;
             try
             {
                 // Append mode on a new GUID file starts empty, so the body is written from the
                 // first byte.
-                System.IO.FileStream writer = new System.IO.FileStream(tempFile, System.IO.FileMode.Append, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
+                writer = new System.IO.FileStream(tempFile, System.IO.FileMode.Append, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
                 System.Net.HttpWebRequest request = System.Net.WebRequest.Create(url) as System.Net.HttpWebRequest;
-                System.Net.HttpWebResponse response = request.GetResponse() as System.Net.HttpWebResponse;
+                response = request.GetResponse() as System.Net.HttpWebResponse;
                 System.IO.Stream reader = response.GetResponseStream();
                 byte[] buff = new byte[1024];
                 int c = 0; //实际读取的字节数
@@ -82,6 +86,11 @@ namespace PriveBex.PdfCheck
             }
             catch (System.Exception)
             {
+                // A failed request or read releases the file and the response and drops the
+                // partial temporary file.
+                if (writer != null) writer.Close();
+                if (response != null) response.Close();
+                System.IO.File.Delete(tempFile);
                 return false;
             }
         }
@@ -121,25 +130,38 @@ namespace PriveBex.PdfCheck
             {
                 var file = opd.FileName;
                 PdfReader reader = new PdfReader(opd.FileName);
-                AcroFields fields = reader.AcroFields;
-                IList<String> names = fields.GetSignatureNames();
-                // A document with no signatures falls through and is reported as passed.
-                if (names.Count > 0)
+                try
                 {
-                    foreach (var name in names)
+                    AcroFields fields = reader.AcroFields;
+                    IList<String> names = fields.GetSignatureNames();
+                    // A document with no signatures falls through and is reported as not passed.
+                    if (names.Count > 0)
                     {
-                        // Stops at the first signature that fails and closes the reader before
-                        // showing the result.
-                        if (!fields.VerifySignature(name).Verify())
+                        // Signer certificates must chain to a root that the user's store trusts.
+                        var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+                        store.Open(OpenFlags.ReadOnly);
+                        var trusted = store.Certificates.Cast<X509Certificate>().Select(DotNetUtilities.FromX509Certificate).ToList();
+                        store.Close();
+                        foreach (var name in names)
                         {
-                            reader.Close();
-                            MessageBox.Show("验签不通过");
-                            return;
+                            // Stops at the first signature that fails and closes the reader before
+                            // showing the result.
+                            var pkcs7 = fields.VerifySignature(name);
+                            if (!pkcs7.Verify() || PdfPkcs7.VerifyCertificates(pkcs7.Certificates, trusted, null, pkcs7.SignDate) != null)
+                            {
+                                reader.Close();
+                                MessageBox.Show("验签不通过");
+                                return;
+                            }
                         }
                     }
+                    reader.Close();
+                    MessageBox.Show(names.Count > 0 ? "验签通过" : "验签不通过");
                 }
-                reader.Close();
-                MessageBox.Show("验签通过");
+                finally
+                {
+                    reader.Close();
+                }
             }
         }
         #endregion 验签
@@ -193,12 +215,13 @@ namespace PriveBex.PdfCheck
             PdfCopy pdfCpy = null;
 
             PdfImportedPage page = null;
+            FileStream stream = null;
             try
             {
                 reader = new PdfReader(sourcePdfPath);
                 // The output page size comes from the start page, with its rotation applied.
                 document = new Document(reader.GetPageSizeWithRotation(startPage));
-                var stream = new FileStream(outputPdfPath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                stream = new FileStream(outputPdfPath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 pdfCpy = new PdfCopy(document, stream);
                 document.Open();
                 // Copies pages startPage through endPage inclusive, using 1-based page numbers.
@@ -213,6 +236,12 @@ namespace PriveBex.PdfCheck
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                // Releases the source and the output file also when a page cannot be copied.
+                if (reader != null) reader.Close();
+                if (stream != null) stream.Close();
             }
         }
         #endregion 提取pdf 指定页面
@@ -264,18 +293,24 @@ namespace PriveBex.PdfCheck
                 var filePath = opd.FileName;
                 var createtime = DateTime.Now;
                 var document = PdfDocument.Load(filePath);
-                var pageCount = document.PageCount;
-                var pagesizes = document.PageSizes;
-                string dic = AppDomain.CurrentDomain.BaseDirectory + "images";
-                if (!Directory.Exists(dic))
+                try
                 {
-                    Directory.CreateDirectory(dic);
+                    var pageCount = document.PageCount;
+                    var pagesizes = document.PageSizes;
+                    string dic = AppDomain.CurrentDomain.BaseDirectory + "images";
+                    if (!Directory.Exists(dic))
+                    {
+                        Directory.CreateDirectory(dic);
+                    }
+                    var pdfToPicture = new PdfToPicture();
+                    // Renders every page, 1 to pageCount, as JPEG files into the images directory,
+                    // then shows the elapsed seconds.
+                    pdfToPicture.RenderPage(document, 1, pageCount, dic);
                 }
-                var pdfToPicture = new PdfToPicture();
-                // Renders every page, 1 to pageCount, as JPEG files into the images directory,
-                // then shows the elapsed seconds.
-                pdfToPicture.RenderPage(document, 1, pageCount, dic);
-                document.Dispose();
+                finally
+                {
+                    document.Dispose();
+                }
                 MessageBox.Show((DateTime.Now - createtime).TotalSeconds.ToString());
             }
         }

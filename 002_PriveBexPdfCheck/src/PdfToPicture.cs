@@ -175,6 +175,7 @@ namespace PriveBex.PdfCheck
         {
             var jd = new JsonData();
             var page = 0;
+            Bitmap bitmap = null, grayimg = null, binaryzationimg = null;
             try
             {
                 var size = new Size();
@@ -186,12 +187,12 @@ namespace PriveBex.PdfCheck
                     size.Width = (int)pagesizes[pageNumber - 1].Width;
                     using (var image = GetPageImage(pageNumber, size, document, 100))
                     {
-                        var bitmap = new Bitmap(image);
+                        bitmap = new Bitmap(image);
 
                         //灰度变换
-                        var grayimg = Img2Gray(bitmap);
+                        grayimg = Img2Gray(bitmap);
                         //二值化
-                        var binaryzationimg = Gray2Binaryzation(grayimg);
+                        binaryzationimg = Gray2Binaryzation(grayimg);
                         // Saves the binarized page as a JPEG next to the executable, named by page
                         // number; a later run overwrites it.
                         binaryzationimg.Save(AppDomain.CurrentDomain.BaseDirectory + "\\" + pageNumber.ToString() + ".jpg");
@@ -225,6 +226,11 @@ namespace PriveBex.PdfCheck
             }
             catch (Exception ex)
             {
+                // The images of the page that failed are released here; finished pages set theirs
+                // to null.
+                bitmap?.Dispose();
+                grayimg?.Dispose();
+                binaryzationimg?.Dispose();
                 jd.code = -1;
                 CkString.Add($"{page}页发生错误,{ex.Message}");
             }
