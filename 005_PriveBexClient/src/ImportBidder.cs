@@ -97,52 +97,56 @@ namespace PriveBex.Client
         private void panel3_Paint(object sender, PaintEventArgs e)
         {
             Panel panel = (Panel)sender;
-            Pen p = new Pen(color);
-            p.DashStyle = DashStyle.Solid;
-            e.Graphics.DrawLine(p, 0, 0, 0, panel.Height);
-            e.Graphics.DrawLine(p, 0, 0, panel.Width, 0);
-            // Bottom and right edges use Width - 1 and Height - 1 because pixels at Width or
-            // Height fall outside the panel.
-            e.Graphics.DrawLine(p, panel.Width - 1, panel.Height - 1, 0, panel.Height - 1);
-            e.Graphics.DrawLine(p, panel.Width - 1, panel.Height - 1, panel.Width - 1, 0);
+            using (Pen p = new Pen(color))
+            {
+                p.DashStyle = DashStyle.Solid;
+                e.Graphics.DrawLine(p, 0, 0, 0, panel.Height);
+                e.Graphics.DrawLine(p, 0, 0, panel.Width, 0);
+                // Bottom and right edges use Width - 1 and Height - 1 because pixels at Width or
+                // Height fall outside the panel.
+                e.Graphics.DrawLine(p, panel.Width - 1, panel.Height - 1, 0, panel.Height - 1);
+                e.Graphics.DrawLine(p, panel.Width - 1, panel.Height - 1, panel.Width - 1, 0);
+            }
         }
 
         private void Upload()
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Multiselect = false;
-            dialog.Title = "请选择";
-            dialog.Filter = "文件(*.pdf)|*.pdf";
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                var cunrrentPack = Singleton<BiddingProjectInfo>.Instance.CurrentPack;
-                string sourceFile = dialog.FileName;
-                string sourcePath = AppDomain.CurrentDomain.BaseDirectory + "/upload/bidding";
-                // The copy is named after ProjectId, not the picked file, so re-uploading
-                // overwrites the previous copy, and SourceHash keeps one entry per project and
-                // extension.
-                string theFile = string.Format("{0}/{1}{2}", sourcePath, Singleton<BiddingProjectInfo>.Instance.ProjectId, Path.GetExtension(sourceFile));
-                if (!Directory.Exists(Path.GetDirectoryName(theFile)))
+                dialog.Multiselect = false;
+                dialog.Title = "请选择";
+                dialog.Filter = "文件(*.pdf)|*.pdf";
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(theFile));
+                    var cunrrentPack = Singleton<BiddingProjectInfo>.Instance.CurrentPack;
+                    string sourceFile = dialog.FileName;
+                    string sourcePath = AppDomain.CurrentDomain.BaseDirectory + "/upload/bidding";
+                    // The copy is named after ProjectId, not the picked file, so re-uploading
+                    // overwrites the previous copy, and SourceHash keeps one entry per project and
+                    // extension.
+                    string theFile = string.Format("{0}/{1}{2}", sourcePath, Singleton<BiddingProjectInfo>.Instance.ProjectId, Path.GetExtension(sourceFile));
+                    if (!Directory.Exists(Path.GetDirectoryName(theFile)))
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(theFile));
+                    }
+                    List<string> hashs = new List<string>();
+                    // Returning on a failed copy leaves UploadPdf, SourceHash and the saved project
+                    // unchanged; hashs[0] is read only after a successful copy.
+                    var ret = FileService.FileCopy(dialog.FileName, theFile, true, hashs);
+                    if (!ret)
+                    {
+                        return;
+                    }
+                    string ext = Path.GetExtension(sourceFile);
+                    string theFileName = Path.GetFileName(theFile);
+                    Singleton<BiddingProjectInfo>.Instance.SourceHash[theFileName] = FileService.GetSouceFileInfo(dialog.FileName, hashs[0]);
+                    Singleton<BiddingProjectInfo>.Instance.UploadPdf[cunrrentPack] = theFile;
+                    Singleton<BiddingProjectInfo>.Instance.SourceUploadPdf[cunrrentPack] = sourceFile;
+                    // The project is saved before LoadData so the displayed file is the one recorded
+                    // on disk.
+                    exportHandler.SaveTbpt();
+                    LoadData();
                 }
-                List<string> hashs = new List<string>();
-                // Returning on a failed copy leaves UploadPdf, SourceHash and the saved project
-                // unchanged; hashs[0] is read only after a successful copy.
-                var ret = FileService.FileCopy(dialog.FileName, theFile, true, hashs);
-                if (!ret)
-                {
-                    return;
-                }
-                string ext = Path.GetExtension(sourceFile);
-                string theFileName = Path.GetFileName(theFile);
-                Singleton<BiddingProjectInfo>.Instance.SourceHash[theFileName] = FileService.GetSouceFileInfo(dialog.FileName, hashs[0]);
-                Singleton<BiddingProjectInfo>.Instance.UploadPdf[cunrrentPack] = theFile;
-                Singleton<BiddingProjectInfo>.Instance.SourceUploadPdf[cunrrentPack] = sourceFile;
-                // The project is saved before LoadData so the displayed file is the one recorded
-                // on disk.
-                exportHandler.SaveTbpt();
-                LoadData();
             }
         }
         private void pictureBoxImport_MouseClick(object sender, MouseEventArgs e)
@@ -177,8 +181,8 @@ namespace PriveBex.Client
 
             var cunrrentPack = Singleton<BiddingProjectInfo>.Instance.CurrentPack;
             var theFile = Singleton<BiddingProjectInfo>.Instance.UploadPdf[cunrrentPack];
-            string regexStr = @"\+|%|#|&|=|\?|/";
-            // Stripping '/' also joins the "/upload/bidding" segments from Upload into
+            string regexStr = @"/";
+            // Stripping '/' joins the "/upload/bidding" segments from Upload into
             // "uploadbidding", which the next step rebuilds with backslashes so explorer can
             // select the file.
             string path = Regex.Replace(theFile, regexStr, "");
