@@ -70,7 +70,7 @@ namespace PriveBex.Tests
         {
             var unsigned = TestPdf.Write("verify.pdf", 1);
             var signed = Path.Combine(Path.GetTempPath(), "verify-signed.pdf");
-            var certificate = new X509Certificate2(TestPdf.Sign(unsigned, "verify-signed.pdf").GetEncoded());
+            var certificate = new X509Certificate2(TestPdf.Sign(unsigned, signed).GetEncoded());
             var changed = Path.Combine(Path.GetTempPath(), "verify-changed.pdf");
             var bytes = File.ReadAllBytes(signed);
             bytes[7]++;

@@ -44,9 +44,9 @@ namespace PriveBex.Tests
         }
 
         /// <summary>
-        /// Signs the PDF into name with a new self-signed certificate, and returns the certificate.
+        /// Signs the PDF into output with a new self-signed certificate, and returns the certificate.
         /// </summary>
-        public static X509Certificate Sign(string source, string name)
+        public static X509Certificate Sign(string source, string output)
         {
             var keys = new RsaKeyPairGenerator();
             keys.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
@@ -61,9 +61,9 @@ namespace PriveBex.Tests
             generator.SetPublicKey(pair.Public);
             var certificate = generator.Generate(new Asn1SignatureFactory("SHA256WithRSA", pair.Private));
             var reader = new PdfReader(source);
-            using (var output = new FileStream(Path.Combine(Path.GetTempPath(), name), FileMode.Create))
+            using (var stream = new FileStream(output, FileMode.Create))
             {
-                var stamper = PdfStamper.CreateSignature(reader, output, '\0');
+                var stamper = PdfStamper.CreateSignature(reader, stream, '\0');
                 stamper.SignatureAppearance.SetCrypto(pair.Private, new[] { certificate }, null, PdfSignatureAppearance.WincerSigned);
                 stamper.SignatureAppearance.SetVisibleSignature(new Rectangle(100, 100, 200, 150), 1, null);
                 stamper.Close();
