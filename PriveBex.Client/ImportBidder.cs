@@ -118,7 +118,7 @@ namespace PriveBex.Client
                 dialog.Filter = "文件(*.pdf)|*.pdf";
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    var cunrrentPack = Singleton<BiddingProjectInfo>.Instance.CurrentPack;
+                    var currentPack = Singleton<BiddingProjectInfo>.Instance.CurrentPack;
                     string sourceFile = dialog.FileName;
                     string sourcePath = AppDomain.CurrentDomain.BaseDirectory + "/upload/bidding";
                     // The copy is named after ProjectId, not the picked file, so re-uploading
@@ -139,9 +139,9 @@ namespace PriveBex.Client
                     }
                     string ext = Path.GetExtension(sourceFile);
                     string theFileName = Path.GetFileName(theFile);
-                    Singleton<BiddingProjectInfo>.Instance.SourceHash[theFileName] = FileService.GetSouceFileInfo(dialog.FileName, hashs[0]);
-                    Singleton<BiddingProjectInfo>.Instance.UploadPdf[cunrrentPack] = theFile;
-                    Singleton<BiddingProjectInfo>.Instance.SourceUploadPdf[cunrrentPack] = sourceFile;
+                    Singleton<BiddingProjectInfo>.Instance.SourceHash[theFileName] = FileService.GetSourceFileInfo(dialog.FileName, hashs[0]);
+                    Singleton<BiddingProjectInfo>.Instance.UploadPdf[currentPack] = theFile;
+                    Singleton<BiddingProjectInfo>.Instance.SourceUploadPdf[currentPack] = sourceFile;
                     // The project is saved before LoadData so the displayed file is the one recorded
                     // on disk.
                     exportHandler.SaveTbpt();
@@ -179,8 +179,8 @@ namespace PriveBex.Client
         private void labelName_Click(object sender, EventArgs e)
         {
 
-            var cunrrentPack = Singleton<BiddingProjectInfo>.Instance.CurrentPack;
-            var theFile = Singleton<BiddingProjectInfo>.Instance.UploadPdf[cunrrentPack];
+            var currentPack = Singleton<BiddingProjectInfo>.Instance.CurrentPack;
+            var theFile = Singleton<BiddingProjectInfo>.Instance.UploadPdf[currentPack];
             string regexStr = @"/";
             // Stripping '/' joins the "/upload/bidding" segments from Upload into
             // "uploadbidding", which the next step rebuilds with backslashes so explorer can

@@ -153,8 +153,8 @@ namespace PriveBex.Model
             {
                 // Copies every public property with both accessors, including the computed
                 // HasOpenSheet, whose setter ignores the value.
-                var properies = source.GetType().GetProperties();
-                foreach (var item in properies)
+                var properties = source.GetType().GetProperties();
+                foreach (var item in properties)
                 {
                     var itemValue = item.GetValue(source);
                     item.SetValue(this, itemValue);

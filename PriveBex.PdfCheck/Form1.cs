@@ -297,15 +297,15 @@ namespace PriveBex.PdfCheck
                 {
                     var pageCount = document.PageCount;
                     var pagesizes = document.PageSizes;
-                    string dic = AppDomain.CurrentDomain.BaseDirectory + "images";
-                    if (!Directory.Exists(dic))
+                    string dir = AppDomain.CurrentDomain.BaseDirectory + "images";
+                    if (!Directory.Exists(dir))
                     {
-                        Directory.CreateDirectory(dic);
+                        Directory.CreateDirectory(dir);
                     }
                     var pdfToPicture = new PdfToPicture();
                     // Renders every page, 1 to pageCount, as JPEG files into the images directory,
                     // then shows the elapsed seconds.
-                    pdfToPicture.RenderPage(document, 1, pageCount, dic);
+                    pdfToPicture.RenderPage(document, 1, pageCount, dir);
                 }
                 finally
                 {

@@ -65,8 +65,8 @@ namespace PriveBex.Tests
             Assert.Equal("bid content", File.ReadAllText(dest));
             var expected = BitConverter.ToString(SHA256.Create().ComputeHash(File.ReadAllBytes(source))).Replace("-", "");
             Assert.Equal(expected, hashs.Single());
-            Assert.Contains(source, FileService.GetSouceFileInfo(source, hashs[0]));
-            Assert.Contains(expected, FileService.GetSouceFileInfo(source, hashs[0]));
+            Assert.Contains(source, FileService.GetSourceFileInfo(source, hashs[0]));
+            Assert.Contains(expected, FileService.GetSourceFileInfo(source, hashs[0]));
 
             Assert.False(FileService.FileCopy(source, dest, false, hashs));
             Assert.False(FileService.FileCopy(Path.Combine(dir, "missing.pdf"), Path.Combine(dir, "other.pdf"), true, hashs));

@@ -32,7 +32,7 @@ namespace PriveBex.Service
         /// <summary>
         /// The SourceHash entry of a copied file: its source path and its hash.
         /// </summary>
-        public static string GetSouceFileInfo(string sourceFile, string hash)
+        public static string GetSourceFileInfo(string sourceFile, string hash)
         {
             return sourceFile + "|" + hash;
         }
