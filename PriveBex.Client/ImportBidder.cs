@@ -137,7 +137,6 @@ namespace PriveBex.Client
                     {
                         return;
                     }
-                    string ext = Path.GetExtension(sourceFile);
                     string theFileName = Path.GetFileName(theFile);
                     Singleton<BiddingProjectInfo>.Instance.SourceHash[theFileName] = FileService.GetSourceFileInfo(dialog.FileName, hashs[0]);
                     Singleton<BiddingProjectInfo>.Instance.UploadPdf[currentPack] = theFile;
@@ -186,11 +185,9 @@ namespace PriveBex.Client
             // "uploadbidding", which the next step rebuilds with backslashes so explorer can
             // select the file.
             string path = Regex.Replace(theFile, regexStr, "");
+            if (path.Contains("uploadbidding"))
             {
-                if (path.Contains("uploadbidding"))
-                {
-                    path = path.Replace("uploadbidding", "upload\\bidding\\");
-                }
+                path = path.Replace("uploadbidding", "upload\\bidding\\");
             }
             ProcessStartInfo psi = new ProcessStartInfo();
             psi.FileName = "explorer.exe";

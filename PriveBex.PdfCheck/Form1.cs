@@ -128,7 +128,6 @@ namespace PriveBex.PdfCheck
             opd.Filter = "pdf文件|*.pdf";
             if (opd.ShowDialog() == DialogResult.OK)
             {
-                var file = opd.FileName;
                 PdfReader reader = new PdfReader(opd.FileName);
                 try
                 {
@@ -296,7 +295,6 @@ namespace PriveBex.PdfCheck
                 try
                 {
                     var pageCount = document.PageCount;
-                    var pagesizes = document.PageSizes;
                     string dir = AppDomain.CurrentDomain.BaseDirectory + "images";
                     if (!Directory.Exists(dir))
                     {

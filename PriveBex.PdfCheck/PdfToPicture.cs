@@ -257,10 +257,8 @@ namespace PriveBex.PdfCheck
                 CkIndexes = new ConcurrentBag<int>();
                 using (var document = PdfDocument.Load(pdfFile))
                 {
-                    var listNull = new List<int>();
                     var pageCount = document.PageCount;
                     pagesizes = document.PageSizes;
-                    var color = Color.FromArgb(128, 128, 128);
 
                     dir = AppDomain.CurrentDomain.BaseDirectory + "images";
                     if (!Directory.Exists(dir))
@@ -296,34 +294,31 @@ namespace PriveBex.PdfCheck
                     // All tasks must finish before the shared bags are read to build the final
                     // result.
                     Task.WaitAll(taskList.ToArray());
+                    // Code 4 means no flagged pages and no errors. Any error alone gives code
+                    // -1 with the messages.
+                    if (CkIndexes.Count == 0)
                     {
-                        // Code 4 means no flagged pages and no errors. Any error alone gives code
-                        // -1 with the messages.
-                        if (CkIndexes.Count == 0)
+                        if (CkString.Count == 0)
                         {
-                            if (CkString.Count == 0)
-                            {
-                                result = new JsonData() { code = 4 };
-                            }
-                            else
-                            {
-                                result = new JsonData() { code = -1, msg = string.Join(",", CkString) };
-                            }
+                            result = new JsonData() { code = 4 };
                         }
                         else
                         {
-                            // Flagged pages are sorted, because the tasks add them in no fixed
-                            // order.
-                            var lst = CkIndexes.OrderBy(r => r).ToList();
-                            string strre = null;
-                            if (CkString.Count > 0)
-                            {
-                                strre = string.Join(",", CkString);
-                                strre = "," + strre;
-                            }
-                            result = new JsonData() { code = -1, msg = "请检查" + string.Join(",", lst) + "页" + strre };
+                            result = new JsonData() { code = -1, msg = string.Join(",", CkString) };
                         }
-
+                    }
+                    else
+                    {
+                        // Flagged pages are sorted, because the tasks add them in no fixed
+                        // order.
+                        var lst = CkIndexes.OrderBy(r => r).ToList();
+                        string strre = null;
+                        if (CkString.Count > 0)
+                        {
+                            strre = string.Join(",", CkString);
+                            strre = "," + strre;
+                        }
+                        result = new JsonData() { code = -1, msg = "请检查" + string.Join(",", lst) + "页" + strre };
                     }
                 }
             }
@@ -412,14 +407,13 @@ namespace PriveBex.PdfCheck
         {
             // The page index passed to Render is 0-based. Annotations are drawn along with the
             // page content.
-            var preview = document.Render(
+            return document.Render(
             pageNumber - 1,
             size.Width,
             size.Height,
             dpi,
             dpi,
             PdfRenderFlags.Annotations);
-            return preview;
         }
     }
 }
