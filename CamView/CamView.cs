@@ -168,26 +168,26 @@ namespace CamView {
             // Interface id requested from the container. The sixteen bytes are used exactly as
             // given.
             System.Guid g = new System.Guid(new byte[] {
-                    (byte)147,
-                    (byte)20,
-                    (byte)200,
-                    (byte)225,
-                    (byte)248,
-                    (byte)108,
-                    (byte)220,
-                    (byte)70,
-                    (byte)185,
-                    (byte)3,
-                    (byte)200,
-                    (byte)74,
-                    (byte)97,
-                    (byte)23,
-                    (byte)239,
-                    (byte)144});
+                    147,
+                    20,
+                    200,
+                    225,
+                    248,
+                    108,
+                    220,
+                    70,
+                    185,
+                    3,
+                    200,
+                    74,
+                    97,
+                    23,
+                    239,
+                    144});
             // If this throws, the list is never created and both fields stay null, so the next add
             // tries the lookup again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = ((IConnectionPoint)(tmp));
+            this.m_ConnectionPoint = tmp;
             // A fresh list each time, so helpers from a released connection point are never mixed
             // with new ones.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

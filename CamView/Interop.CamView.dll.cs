@@ -74,7 +74,7 @@ namespace CamView
         /// dropped the way the other events do.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0xd3)]
+        [DispId(211)]
         void OnAutoSign([In] double xPos, [In] double yPos, [In] int certIdx);
     }
 
@@ -140,25 +140,25 @@ namespace CamView
         [SpecialName]
         [DispId(-512)]
         void set_Font([In][MarshalAs(UnmanagedType.Interface)][ComAliasName("stdole.IFontDisp")] ref stdole.IFontDisp Value);
-        [DispId(0xe3)]
+        [DispId(227)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void close();
-        [DispId(0xe4)]
+        [DispId(228)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void closeFile();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0xe8)]
+        [DispId(232)]
         void open([In][MarshalAs(UnmanagedType.BStr)] string pdfFile);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0xe9)]
+        [DispId(233)]
         void runCamView();
-        [DispId(0xfc)]
+        [DispId(252)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void gotoPage([In] int nPage);
-        [DispId(0xfd)]
+        [DispId(253)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void extractSignInfo();
-        [DispId(0xfe)]
+        [DispId(254)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void deleteAllSign();
         /// <summary>
@@ -166,44 +166,40 @@ namespace CamView
         /// to the control.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0xff)]
+        [DispId(255)]
         void signInPDF([In] bool bIsSignInAllPages);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x100)]
+        [DispId(256)]
         void showOrHideBookMark();
         /// <summary>
         /// The printer name and settings are passed as BSTRs. bDisplayErrors decides whether the
         /// control shows its own error messages.
         /// </summary>
-        [DispId(0x101)]
+        [DispId(257)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void printPDFFile([In][MarshalAs(UnmanagedType.BStr)] string szPrinterName, [In][MarshalAs(UnmanagedType.BStr)] string szSettings, [In] bool bDisplayErrors);
-        [DispId(0x107)]
+        [DispId(263)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void addAnnotation();
         /// <summary>
         /// The second argument is sent to the control as a plain BSTR next to the path. This
         /// wrapper does nothing else with it.
         /// </summary>
-        [DispId(0x10a)]
+        [DispId(266)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void save([In][MarshalAs(UnmanagedType.BStr)] string pdfFile, [In][MarshalAs(UnmanagedType.BStr)] string cookies);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x114)]
+        [DispId(276)]
         void nextPage();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x115)]
+        [DispId(277)]
         void prevPage();
-        [DispId(0x116)]
+        [DispId(278)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void show();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x117)]
+        [DispId(279)]
         void rotateLeft();
-        /// <summary>
-        /// 280 is 0x118, which is the slot right after rotateLeft at 0x117. It is written in
-        /// decimal, but it follows the same sequence as the hexadecimal ids around it.
-        /// </summary>
         [DispId(280)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void rotateRight();
@@ -211,40 +207,40 @@ namespace CamView
         /// Although the name speaks of a byte array, the return is marshalled as a BSTR, so callers
         /// get a managed string back and have to decode it themselves.
         /// </summary>
-        [DispId(0x11d)]
+        [DispId(285)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         string saveToBytearray();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x11e)]
+        [DispId(286)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string saveToString();
         /// <summary>
         /// The result is a double that depends on the pair of index and type. The meaning of each
         /// type code is not defined here, so callers have to use the codes the control expects.
         /// </summary>
-        [DispId(0x122)]
+        [DispId(290)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         double signInfo([In] int index, [In] int type);
         /// <summary>
-        /// DispIds 0x123 and 0x124 are declared out of numeric order. Binding goes by DispId, so
+        /// DispIds 291 and 292 are declared out of numeric order. Binding goes by DispId, so
         /// the order here does not matter for late-bound calls.
         /// </summary>
-        [DispId(0x124)]
+        [DispId(292)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void setSignInvalid([In] int index, [In] bool invalid);
         /// <summary>
         /// The rectangle is given as four ints from left to right and top to bottom. r, g and b are
         /// separate ints, and the marshaller does not limit them to 0 to 255.
         /// </summary>
-        [DispId(0x123)]
+        [DispId(291)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void addSignTextInfo([In][MarshalAs(UnmanagedType.BStr)] string text, [In] int left, [In] int top, [In] int right, [In] int bottom, [In] int fontSize, [In][MarshalAs(UnmanagedType.BStr)] string family, [In] int r, [In] int g, [In] int b);
-        [DispId(0x125)]
+        [DispId(293)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void clearSignTextInfo();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x127)]
+        [DispId(295)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string signInfoOfIndex([In] int index, [In] int type);
         /// <summary>
@@ -252,20 +248,17 @@ namespace CamView
         /// SignAllPageAtPos below take only a position and have no page number.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x128)]
+        [DispId(296)]
         void SignAtPos([In] int nPageNo, [In] double xPos, [In] double yPos);
-        [DispId(0x129)]
+        [DispId(297)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void SignAtPosAllPages([In] double xPos, [In] double yPos);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x12a)]
+        [DispId(298)]
         void SignAllPageAtPos([In] double xPos, [In] double yPos);
-        [DispId(0x12b)]
+        [DispId(299)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void AutoSignFirstPage();
-        /// <summary>
-        /// 300 is 0x12C, the id right after AutoSignFirstPage at 0x12B.
-        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(300)]
         double GetPageSize([In] int pageNo, [In] int type);
@@ -324,52 +317,52 @@ namespace CamView
         [DispId(-512)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_Font([In][ComAliasName("stdole.IFontDisp")][MarshalAs(UnmanagedType.Interface)] ref stdole.IFontDisp Value);
-        [DispId(0xe3)]
+        [DispId(227)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void close();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0xe4)]
+        [DispId(228)]
         public virtual extern void closeFile();
-        [DispId(0xe8)]
+        [DispId(232)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void open([In][MarshalAs(UnmanagedType.BStr)] string pdfFile);
-        [DispId(0xe9)]
+        [DispId(233)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void runCamView();
-        [DispId(0xfc)]
+        [DispId(252)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void gotoPage([In] int nPage);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0xfd)]
+        [DispId(253)]
         public virtual extern void extractSignInfo();
-        [DispId(0xfe)]
+        [DispId(254)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void deleteAllSign();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0xff)]
+        [DispId(255)]
         public virtual extern void signInPDF([In] bool bIsSignInAllPages);
-        [DispId(0x100)]
+        [DispId(256)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void showOrHideBookMark();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x101)]
+        [DispId(257)]
         public virtual extern void printPDFFile([In][MarshalAs(UnmanagedType.BStr)] string szPrinterName, [In][MarshalAs(UnmanagedType.BStr)] string szSettings, [In] bool bDisplayErrors);
-        [DispId(0x107)]
+        [DispId(263)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void addAnnotation();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x10a)]
+        [DispId(266)]
         public virtual extern void save([In][MarshalAs(UnmanagedType.BStr)] string pdfFile, [In][MarshalAs(UnmanagedType.BStr)] string cookies);
-        [DispId(0x114)]
+        [DispId(276)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void nextPage();
-        [DispId(0x115)]
+        [DispId(277)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void prevPage();
-        [DispId(0x116)]
+        [DispId(278)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void show();
-        [DispId(0x117)]
+        [DispId(279)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void rotateLeft();
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -377,38 +370,38 @@ namespace CamView
         public virtual extern void rotateRight();
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x11d)]
+        [DispId(285)]
         public virtual extern string saveToBytearray();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x11e)]
+        [DispId(286)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string saveToString();
-        [DispId(0x122)]
+        [DispId(290)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern double signInfo([In] int index, [In] int type);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x124)]
+        [DispId(292)]
         public virtual extern void setSignInvalid([In] int index, [In] bool invalid);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x123)]
+        [DispId(291)]
         public virtual extern void addSignTextInfo([In][MarshalAs(UnmanagedType.BStr)] string text, [In] int left, [In] int top, [In] int right, [In] int bottom, [In] int fontSize, [In][MarshalAs(UnmanagedType.BStr)] string family, [In] int r, [In] int g, [In] int b);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x125)]
+        [DispId(293)]
         public virtual extern void clearSignTextInfo();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x127)]
+        [DispId(295)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string signInfoOfIndex([In] int index, [In] int type);
-        [DispId(0x128)]
+        [DispId(296)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SignAtPos([In] int nPageNo, [In] double xPos, [In] double yPos);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x129)]
+        [DispId(297)]
         public virtual extern void SignAtPosAllPages([In] double xPos, [In] double yPos);
-        [DispId(0x12a)]
+        [DispId(298)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SignAllPageAtPos([In] double xPos, [In] double yPos);
-        [DispId(0x12b)]
+        [DispId(299)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AutoSignFirstPage();
         [DispId(300)]
