@@ -230,7 +230,6 @@ namespace PriveBex.PdfCheck
                     pdfCpy.AddPage(page);
                 }
                 document.Close();
-                reader.Close();
             }
             catch (Exception ex)
             {
